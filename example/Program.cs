@@ -6,6 +6,7 @@ using Ralrolio.Evolution.Domain.Entities.Authorization;
 using Ralrolio.Evolution.Domain.Entities.Facturacion.Articulos;
 using Ralrolio.Evolution.Domain.Entities.Facturacion.Compras;
 using Ralrolio.Evolution.Facturacion.Domain.Entities.Ofertas;
+using Ralrolio.Evolution.Facturacion.Infraestructure.Data.Populaters;
 using Ralrolio.Evolution.Facturacion.Infraestructure.Data.Populaters.Facturacion;
 using Ralrolio.Evolution.Facturacion.Infraestructure.Data.Seeders;
 using Ralrolio.Evolution.Infraestructure.Data;
@@ -38,12 +39,14 @@ using (var context = new RalrolioContext(args[0]))
     context.SaveChanges();
     seeder.TestOrDevelopmentData(context);
     context.SaveChanges();
+    new FacturacionPermissionsPopulater().Populate(context);
 
     Imprimir("Codigos adicionales", context.Set<CodigoAdicional>().Select(x => x.Codigo + " " + x.Descripcion));
     Imprimir("Efectos ciclo OPF", context.Set<EfectoCicloOPF>().Select(x => x.Codigo + " " + x.Descripcion));
     Imprimir("Estados pedido compra", context.Set<EstadoPedidoCompra>().Select(x => x.Codigo + " " + x.Descripcion));
     Imprimir("Estados recepcion compra", context.Set<EstadoRecepcionCompra>().Select(x => x.Codigo + " " + x.Descripcion));
     Imprimir("Estados factura compra", context.Set<EstadoFacturaCompra>().Select(x => x.Codigo + " " + x.Descripcion));
+    Imprimir("Roles", context.Set<RalrolioRole>().Select(x => x.Name + ": " + x.Permissions.Count(p => p.Module == "Facturacion") + " permisos de Facturacion"));
 }
 
 IList<MenuOption> menu = new List<MenuOption>();

@@ -15,11 +15,11 @@ namespace Ralrolio.Evolution.Facturacion.Tests
     /// <summary>
     /// Each test runs on a new database file made from the shipped schema.
     /// </summary>
-    public class DatabaseTests : IDisposable
+    public abstract class BaseDeDatosTemporal : IDisposable
     {
         protected readonly string fichero = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
 
-        public DatabaseTests()
+        protected BaseDeDatosTemporal()
         {
             using (var context = new RalrolioContext(fichero))
                 context.CreateSchema();
@@ -29,7 +29,10 @@ namespace Ralrolio.Evolution.Facturacion.Tests
         {
             File.Delete(fichero);
         }
+    }
 
+    public class DatabaseTests : BaseDeDatosTemporal
+    {
         [Fact]
         public void InstallData_StoresTheRowsOfBothCsvFiles()
         {
