@@ -44,8 +44,8 @@ namespace Ralrolio.Evolution.Facturacion.Tests
 
             using (var context = new RalrolioContext(fichero))
             {
-                Assert.Equal(new[] { "EAN13", "EAN8", "DUN14", "PROV" }, context.Set<CodigoAdicional>().OrderBy(x => x.Id).Select(x => x.Codigo));
-                Assert.Equal("Código de barras EAN-13", context.Set<CodigoAdicional>().First().Descripcion);
+                Assert.Equal(new[] { "EAN13 Código de barras EAN-13", "EAN8 Código de barras EAN-8", "DUN14 Código de bultos DUN-14", "PROV Referencia del proveedor" },
+                    context.Set<CodigoAdicional>().OrderBy(x => x.Id).ToList().Select(x => x.Codigo + " " + x.Descripcion));
                 Assert.Equal(new[] { "1 Sin efecto", "2 Genera pedido", "3 Genera albarán", "4 Genera factura" },
                     context.Set<EfectoCicloOPF>().OrderBy(x => x.Id).ToList().Select(x => x.Codigo + " " + x.Descripcion));
             }

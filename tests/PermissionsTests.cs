@@ -20,9 +20,8 @@ namespace Ralrolio.Evolution.Facturacion.Tests
         private string[] IdentificadoresDe(string rol, string modulo)
         {
             using (var context = new RalrolioContext(fichero))
-                return context.Set<RalrolioPermission>()
-                    .Where(p => p.Module == modulo && context.Set<RalrolioRole>().Any(r => r.Name == rol && r.Permissions.Any(x => x.Id == p.Id)))
-                    .Select(p => p.Identifier).OrderBy(i => i).ToArray();
+                return context.Set<RalrolioRole>().Single(r => r.Name == rol).Permissions
+                    .Where(p => p.Module == modulo).Select(p => p.Identifier).OrderBy(i => i).ToArray();
         }
 
         [Fact]
