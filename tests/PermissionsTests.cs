@@ -46,6 +46,9 @@ namespace Ralrolio.Evolution.Facturacion.Tests
             Assert.Equal(Catalogo, IdentificadoresDe("Administrador", "Facturacion"));
             Assert.Equal(Catalogo, IdentificadoresDe("Comercial", "Facturacion"));
             Assert.Equal(new[] { "Contabilidad.Asientos" }, IdentificadoresDe("Administrador", "Contabilidad"));
+            // Both roles hold the stored catalogue rows, no copies of their own.
+            using (var context = new RalrolioContext(fichero))
+                Assert.Equal(Catalogo.Length + 4, context.Set<RalrolioPermission>().Count());
         }
 
         [Fact]

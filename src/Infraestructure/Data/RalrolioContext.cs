@@ -35,7 +35,8 @@ namespace Ralrolio.Evolution.Infraestructure.Data
             modelBuilder.Entity<EstadoPedidoCompra>();
             modelBuilder.Entity<EstadoRecepcionCompra>();
             modelBuilder.Entity<EstadoFacturaCompra>();
-            modelBuilder.Entity<RalrolioRole>();
+            // A stored permission is shared by every role that holds it.
+            modelBuilder.Entity<RalrolioRole>().HasMany(r => r.Permissions).WithMany();
             modelBuilder.Entity<RalrolioPermission>();
             new RalrolioFacturacionDbSetProvider().OnModelCreating(modelBuilder);
         }

@@ -50,12 +50,10 @@ namespace Ralrolio.Evolution.Facturacion.Infraestructure.Data.Populaters
             // adds nothing twice.
             foreach (var indentificador in FacturacionMaestrosPermissions.Permissions.Select(p => p.Identifier).ToList().Where(p =>
                 !userRole.Permissions.Select(p2=>p2.Identifier).Contains(p))) {
-                var permiso = FacturacionMaestrosPermissions.Permissions.Where(p => p.Identifier.Equals(indentificador)).FirstOrDefault();
+                var permiso = permissions.Where(p => p.Identifier.Equals(indentificador)).FirstOrDefault();
                 if (permiso != null){
-                    // A fresh permission is built from the catalogue entry rather than reusing the
-                    // catalogue object itself.
-                    var ralrolioPermission = RalrolioRoleFactory.CreatePermission(permiso.Identifier, permiso.Module, permiso.Section, null);
-                    laboralPermissions.Add(ralrolioPermission);
+                    // The stored permission is granted, so every role shares the one row.
+                    laboralPermissions.Add(permiso);
                 }
             }
 
