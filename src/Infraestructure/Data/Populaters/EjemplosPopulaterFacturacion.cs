@@ -138,9 +138,8 @@ namespace Ralrolio.Evolution.Infraestructure.Data.Populaters
             for (int i = 1; i <= 2000; i++)
 			{
                 Proveedor proveedor = ProveedorFactory.CreateProveedor();
-                // Every pass uses the same Codigo, and AddOrUpdate matches on Codigo, so each pass
-                // targets the row with code "01" rather than adding a new one.
-                proveedor.Codigo = "01";
+                // Each pass has its own Codigo, which AddOrUpdate matches on.
+                proveedor.Codigo = i.ToString();
                 proveedor.Empresa = empresa;
                 // The loop index is appended without padding: i = 7 gives "N001267" and i = 1500
                 // gives "N001261500".
@@ -1324,15 +1323,14 @@ namespace Ralrolio.Evolution.Infraestructure.Data.Populaters
         }
 
         /// <summary>
-        /// Every pass uses Codigo "1", and matching is on Codigo, so each pass targets the same row
-        /// and only the description changes. No company is assigned here.
+        /// Bulk note types, codes "1" to "2000", all for offers. No company is assigned here.
         /// </summary>
         private static void CreateTiposNotaMasivo<TContext>(TContext context) where TContext : DbContext
         {
             for (int i = 1; i <= 2000; i++)
 			{
                 TipoNota tn1 = TipoNotaFactory.CreateTipoNota()
-                    .WithCodigo("1")
+                    .WithCodigo(i.ToString())
                     .WithDescription("Tipo de nota " + i.ToString())
                     .WithAplicarEnOferta(true)
                     .WithAplicarEnPedido(false)
