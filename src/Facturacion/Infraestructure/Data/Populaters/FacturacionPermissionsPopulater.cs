@@ -48,9 +48,9 @@ namespace Ralrolio.Evolution.Facturacion.Infraestructure.Data.Populaters
             var laboralPermissions = new List<RalrolioPermission>();
             // Only identifiers the role does not already hold are taken, so running this again
             // adds nothing twice.
-            foreach (var indentificador in FacturacionMaestrosPermissions.Permissions.Select(p => p.Identifier).ToList().Where(p =>
+            foreach (var identificador in FacturacionMaestrosPermissions.Permissions.Select(p => p.Identifier).ToList().Where(p =>
                 !userRole.Permissions.Select(p2=>p2.Identifier).Contains(p))) {
-                var permiso = permissions.Where(p => p.Identifier.Equals(indentificador)).FirstOrDefault();
+                var permiso = permissions.Where(p => p.Identifier.Equals(identificador)).FirstOrDefault();
                 if (permiso != null){
                     // The stored permission is granted, so every role shares the one row.
                     laboralPermissions.Add(permiso);
