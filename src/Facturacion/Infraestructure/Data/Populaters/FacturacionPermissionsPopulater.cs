@@ -45,7 +45,7 @@ namespace Ralrolio.Evolution.Facturacion.Infraestructure.Data.Populaters
             if (userRole == null) return;
 
             #region rolEditarMaestros
-            var laboralPermissions = new List<RalrolioPermission>();
+            var facturacionPermissions = new List<RalrolioPermission>();
             // Only identifiers the role does not already hold are taken, so running this again
             // adds nothing twice.
             foreach (var identificador in FacturacionMaestrosPermissions.Permissions.Select(p => p.Identifier).ToList().Where(p =>
@@ -53,18 +53,18 @@ namespace Ralrolio.Evolution.Facturacion.Infraestructure.Data.Populaters
                 var permiso = permissions.Where(p => p.Identifier.Equals(identificador)).FirstOrDefault();
                 if (permiso != null){
                     // The stored permission is granted, so every role shares the one row.
-                    laboralPermissions.Add(permiso);
+                    facturacionPermissions.Add(permiso);
                 }
             }
 
             // add missing permissions
-            foreach (var laboralPermission in laboralPermissions)
+            foreach (var facturacionPermission in facturacionPermissions)
             {
                 // Guards against a second grant when IsAllowedTo already accepts the new
                 // permission.
-                if (!userRole.IsAllowedTo(laboralPermission))
+                if (!userRole.IsAllowedTo(facturacionPermission))
                 {
-                    userRole.DemandPermission(laboralPermission);
+                    userRole.DemandPermission(facturacionPermission);
                 }
             }
             LoggerManager.GetLogger<FacturacionPermissionsPopulater>().Info("User role has right now {0} permissions AFTER adding laboral permissions", userRole.Permissions.Count);
@@ -77,10 +77,10 @@ namespace Ralrolio.Evolution.Facturacion.Infraestructure.Data.Populaters
             {
                 // Removes only the first match per identifier; a duplicate identifier on the role
                 // is visited again by the loop.
-                var permisoLaboral = userRole.Permissions.Where(p => p.Identifier.Equals(identificador)).FirstOrDefault();
-                if (permisoLaboral != null)
+                var permisoFacturacion = userRole.Permissions.Where(p => p.Identifier.Equals(identificador)).FirstOrDefault();
+                if (permisoFacturacion != null)
                 {
-                    userRole.Permissions.Remove(permisoLaboral);
+                    userRole.Permissions.Remove(permisoFacturacion);
                 }
             }
             LoggerManager.GetLogger<FacturacionPermissionsPopulater>().Info("User role has right now {0} permissions AFTER removing laboral permissions", userRole.Permissions.Count);
